@@ -1,0 +1,188 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+namespace lab6_var30
+{
+	public class ProgramMarkerAttribute: System.Attribute
+	{
+	}
+	[ProgramMarker]
+	public partial class lab6_var30
+	{
+		public const int nmax = 100;
+		public static byte Cursor;
+		public static byte ElementCount;
+		public static byte maxi;
+		public static double max;
+		public static global::PABCSystem.Text DataFile;
+		public static bool Initialized;
+		public lab6_var30()
+		{
+		}
+		public static void ProcessInputFile ()
+		{
+			if ((global::PABCSystem.PABCSystem.ParamCount()<2))
+			{
+				global::PABCSystem.PABCSystem.Writeln(((object)"Недостаточно параметров"));
+				
+			}
+			else
+			{
+				if ((!global::PABCSystem.PABCSystem.FileExists(global::PABCSystem.PABCSystem.ParamStr(1))))
+				{
+					global::PABCSystem.PABCSystem.Writeln(((object)"Невозможно открыть файл для чтения"));
+					
+				}
+				else
+				{
+					global::PABCSystem.PABCSystem.AssignFile(DataFile,global::PABCSystem.PABCSystem.ParamStr(1));
+					global::PABCSystem.PABCSystem.Reset(DataFile);
+					global::PABCSystem.PABCSystem.Read(DataFile,ref ElementCount);
+					global::PABCSystem.PABCSystem.Readln(DataFile);
+					if ((((ElementCount>nmax)?1:0)|((ElementCount<=0)?1:0))!=0)
+					{
+						global::PABCSystem.PABCSystem.Writeln(((object)"Неверно заданы исходные данные"));
+						
+					}
+					else
+					{
+						byte _var31 = ElementCount;
+						for (Cursor = (byte)(((byte)1)); Cursor <= _var31; Cursor += ((byte)1))
+						{
+							global::PABCSystem.PABCSystem.Read(DataFile,ref x.NullBasedArray[(int)((int)Cursor-1)]);
+						}
+						
+						global::PABCSystem.PABCSystem.CloseFile(DataFile);
+						if ((ElementCount==((byte)1)))
+						{
+							global::PABCSystem.PABCSystem.Writeln(((object)"Недостаточно данных в файле"));
+							
+						}
+						else
+						{
+							max = (global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)((byte)2)-1)])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)((byte)1)-1)]));
+							maxi = ((byte)2);
+							byte _var32 = ElementCount;
+							for (Cursor = (byte)(((byte)3)); Cursor <= _var32; Cursor += ((byte)1))
+							{
+								if ((global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)Cursor-1)])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)((byte)(Cursor-((byte)1)))-1)]))>max)
+								{
+									 {
+										max = (global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)Cursor-1)])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)((byte)(Cursor-((byte)1)))-1)]));
+										maxi = Cursor;
+									}
+									;
+								}
+							}
+							
+							global::PABCSystem.PABCSystem.AssignFile(DataFile,global::PABCSystem.PABCSystem.ParamStr(2));
+							global::PABCSystem.PABCSystem.Rewrite(DataFile);
+							global::PABCSystem.PABCSystem.Writeln(DataFile,((object)"Array X of "),global::PABCSystem.PABCSystem.FormatValue(((int)ElementCount),2),((object)" elements"));
+							byte _var33 = ElementCount;
+							for (Cursor = (byte)(((byte)1)); Cursor <= _var33; Cursor += ((byte)1))
+							{
+								global::PABCSystem.PABCSystem.Write(DataFile,global::PABCSystem.PABCSystem.FormatValue(x.NullBasedArray[(int)((int)Cursor-1)],8,2),((object)' '));
+							}
+							
+							global::PABCSystem.PABCSystem.Writeln(DataFile);
+							global::PABCSystem.PABCSystem.Writeln(DataFile);
+							global::PABCSystem.PABCSystem.Writeln(DataFile,((object)"Max difference = "),global::PABCSystem.PABCSystem.FormatValue(max,2));
+							global::PABCSystem.PABCSystem.Writeln(DataFile,((object)"Index = "),global::PABCSystem.PABCSystem.FormatValue(((int)maxi),2));
+							global::PABCSystem.PABCSystem.CloseFile(DataFile);
+						}
+					}
+				}
+			}
+		}
+		public static void InitializeRuntime ()
+		{
+			if ((!Initialized))
+			{
+				 {
+					Initialized = true;
+					global::PABCSystem.PABCSystem.IsConsoleApplication = true;
+					global::PABCSystem.PABCSystem.__CONFIG__.Add("locale",((object)"ru"));
+					global::PABCSystem.PABCSystem.__CONFIG__.Add("full_locale",((object)"ru-RU"));
+					global::PABCSystem_implementation______.PABCSystem_implementation______.z();
+					global::PABCExtensions_implementation______.PABCExtensions_implementation______.ab();
+				}
+				;
+			}
+		}
+		public static void InitializeData ()
+		{
+			if (ReferenceEquals(x,null))
+			{
+				x = new OneBasedDoubleArray();
+			}
+			global::PABCSystem.PABCSystem.TextFileInit(ref DataFile);
+		}
+	}
+	public sealed partial class OneBasedDoubleArray: System.Collections.Generic.IEnumerable<double>
+	{
+		public OneBasedDoubleArray()
+		{
+			NullBasedArray = new double[UpperIndex];
+		}
+		static OneBasedDoubleArray()
+		{
+		}
+		public OneBasedDoubleArray Clone ()
+		{
+			OneBasedDoubleArray a = new OneBasedDoubleArray();
+			System.Array.Copy(NullBasedArray,a.NullBasedArray,UpperIndex);
+			return (a);
+		}
+		[System.Runtime.CompilerServices.IndexerName("index")]
+		internal double this[int param]
+		{
+			get
+			{
+				return NullBasedArray[param-1];
+			}
+			set
+			{
+				NullBasedArray[param-1] = value;
+			}
+		}
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator ()
+		{
+			return ((System.Collections.IEnumerable)NullBasedArray).GetEnumerator();
+		}
+		public System.Collections.Generic.IEnumerator<double> GetEnumerator ()
+		{
+			return ((System.Collections.Generic.IEnumerable<double>)NullBasedArray).GetEnumerator();
+		}
+		public static bool op_Equality (OneBasedDoubleArray a, OneBasedDoubleArray b)
+		{
+			int i = default(int);
+			for (i = 0; i < UpperIndex; i += 1)
+			{
+				 {
+					if (a.NullBasedArray[i]!=b.NullBasedArray[i])
+					{
+						return (false);
+					}
+				}
+				;
+			}
+			return (true);
+		}
+		public static bool op_Inequality (OneBasedDoubleArray a, OneBasedDoubleArray b)
+		{
+			int i = default(int);
+			for (i = 0; i < UpperIndex; i += 1)
+			{
+				 {
+					if (a.NullBasedArray[i]!=b.NullBasedArray[i])
+					{
+						return (true);
+					}
+				}
+				;
+			}
+			return (false);
+		}
+	}
+	
+}
