@@ -4,7 +4,7 @@ namespace myRecursion
 {
     public class myRecursion
     {
-        //Step 1: Сканування послідовності (формальних аргументів)
+        //Сканування послідовності (формальних аргументів)
         public static void readVec(ref double[] x, PABCSystem.Text f)
         {
             int length = 0;
@@ -16,7 +16,7 @@ namespace myRecursion
                 PABCSystem.PABCSystem.Read(f, ref x[j]);
         }
 
-        //Step 2: Виведення прочитаної послідовності
+        //Виведення прочитаної послідовності
         public static void writeVec(double[] x, PABCSystem.Text f)
         {
             int i = PABCSystem.PABCSystem.High(x);
@@ -25,18 +25,17 @@ namespace myRecursion
             PABCSystem.PABCSystem.Writeln(f);
         }
 
-        //Step 3: Функція, яка перевіряє, чи знаходиться хоча б одне число в кінцевому інтервалі за допомогою рекурсії
+        //Функція, яка перевіряє, чи знаходиться хоча б одне число в кінцевому інтервалі за допомогою рекурсії
         public static bool areInInterval(double[] x, int startIndex, double intervalBegin, double intervalEnd)
         {
-            bool ans = false;
             int i = PABCSystem.PABCSystem.High(x);
             if (startIndex == i)
                 return (Math.Abs(x[startIndex]) > intervalBegin) && (Math.Abs(x[startIndex]) < intervalEnd);
             else
-                return ((Math.Abs(x[startIndex]) > intervalBegin) && (Math.Abs(x[startIndex]) < intervalEnd)) || (ans | areInInterval(x, startIndex + 1, intervalBegin, intervalEnd));
+                return ((Math.Abs(x[startIndex]) > intervalBegin) && (Math.Abs(x[startIndex]) < intervalEnd)) || areInInterval(x, startIndex + 1, intervalBegin, intervalEnd);
         }
 
-        //Step 4: Функція, яка обчислює суму чисел, що задовільняють умову x[i]^2 > i, за допомогою рекурсії
+        //Функція, яка обчислює суму чисел, що задовільняють умову x[i]^2 > i, за допомогою рекурсії
         public static double sum(double[] x, int startIndex, int stopIndex)
         {
             if (startIndex == stopIndex)
