@@ -23,14 +23,14 @@ namespace lab6_var30
 		{
 			if ((global::PABCSystem.PABCSystem.ParamCount()<2))
 			{
-				global::PABCSystem.PABCSystem.Writeln(((object)"Недостаточно параметров"));
+				global::PABCSystem.PABCSystem.Writeln("Недостаточно параметров");
 				
 			}
 			else
 			{
 				if ((!global::PABCSystem.PABCSystem.FileExists(global::PABCSystem.PABCSystem.ParamStr(1))))
 				{
-					global::PABCSystem.PABCSystem.Writeln(((object)"Невозможно открыть файл для чтения"));
+					global::PABCSystem.PABCSystem.Writeln("Невозможно открыть файл для чтения");
 					
 				}
 				else
@@ -39,36 +39,34 @@ namespace lab6_var30
 					global::PABCSystem.PABCSystem.Reset(DataFile);
 					global::PABCSystem.PABCSystem.Read(DataFile,ref ElementCount);
 					global::PABCSystem.PABCSystem.Readln(DataFile);
-					if ((((ElementCount>nmax)?1:0)|((ElementCount<=0)?1:0))!=0)
+					if ((ElementCount>nmax)||(ElementCount<=0))
 					{
-						global::PABCSystem.PABCSystem.Writeln(((object)"Неверно заданы исходные данные"));
+						global::PABCSystem.PABCSystem.Writeln("Неверно заданы исходные данные");
 						
 					}
 					else
 					{
-						byte _var31 = ElementCount;
-						for (Cursor = (byte)(((byte)1)); Cursor <= _var31; Cursor += ((byte)1))
+						for (Cursor = 1; Cursor <= ElementCount; Cursor += 1)
 						{
-							global::PABCSystem.PABCSystem.Read(DataFile,ref x.NullBasedArray[(int)((int)Cursor-1)]);
+							global::PABCSystem.PABCSystem.Read(DataFile,ref x.NullBasedArray[Cursor-1]);
 						}
 						
 						global::PABCSystem.PABCSystem.CloseFile(DataFile);
-						if ((ElementCount==((byte)1)))
+						if (ElementCount==1)
 						{
-							global::PABCSystem.PABCSystem.Writeln(((object)"Недостаточно данных в файле"));
+							global::PABCSystem.PABCSystem.Writeln("Недостаточно данных в файле");
 							
 						}
 						else
 						{
-							max = (global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)((byte)2)-1)])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)((byte)1)-1)]));
-							maxi = ((byte)2);
-							byte _var32 = ElementCount;
-							for (Cursor = (byte)(((byte)3)); Cursor <= _var32; Cursor += ((byte)1))
+							max = global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[1])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[0]);
+							maxi = 2;
+							for (Cursor = 3; Cursor <= ElementCount; Cursor += 1)
 							{
-								if ((global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)Cursor-1)])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)((byte)(Cursor-((byte)1)))-1)]))>max)
+								if ((global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[Cursor-1])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[Cursor-2]))>max)
 								{
 									 {
-										max = (global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)Cursor-1)])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[(int)((int)((byte)(Cursor-((byte)1)))-1)]));
+										max = global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[Cursor-1])-global::PABCSystem.PABCSystem.Abs(x.NullBasedArray[Cursor-2]);
 										maxi = Cursor;
 									}
 									;
@@ -77,17 +75,16 @@ namespace lab6_var30
 							
 							global::PABCSystem.PABCSystem.AssignFile(DataFile,global::PABCSystem.PABCSystem.ParamStr(2));
 							global::PABCSystem.PABCSystem.Rewrite(DataFile);
-							global::PABCSystem.PABCSystem.Writeln(DataFile,((object)"Array X of "),global::PABCSystem.PABCSystem.FormatValue(((int)ElementCount),2),((object)" elements"));
-							byte _var33 = ElementCount;
-							for (Cursor = (byte)(((byte)1)); Cursor <= _var33; Cursor += ((byte)1))
+							global::PABCSystem.PABCSystem.Writeln(DataFile,"Array X of ",global::PABCSystem.PABCSystem.FormatValue(ElementCount,2)," elements");
+							for (Cursor = 1; Cursor <= ElementCount; Cursor += 1)
 							{
-								global::PABCSystem.PABCSystem.Write(DataFile,global::PABCSystem.PABCSystem.FormatValue(x.NullBasedArray[(int)((int)Cursor-1)],8,2),((object)' '));
+								global::PABCSystem.PABCSystem.Write(DataFile,global::PABCSystem.PABCSystem.FormatValue(x.NullBasedArray[Cursor-1],8,2),' ');
 							}
 							
 							global::PABCSystem.PABCSystem.Writeln(DataFile);
 							global::PABCSystem.PABCSystem.Writeln(DataFile);
-							global::PABCSystem.PABCSystem.Writeln(DataFile,((object)"Max difference = "),global::PABCSystem.PABCSystem.FormatValue(max,2));
-							global::PABCSystem.PABCSystem.Writeln(DataFile,((object)"Index = "),global::PABCSystem.PABCSystem.FormatValue(((int)maxi),2));
+							global::PABCSystem.PABCSystem.Writeln(DataFile,"Max difference = ",global::PABCSystem.PABCSystem.FormatValue(max,2));
+							global::PABCSystem.PABCSystem.Writeln(DataFile,"Index = ",global::PABCSystem.PABCSystem.FormatValue(maxi,2));
 							global::PABCSystem.PABCSystem.CloseFile(DataFile);
 						}
 					}
@@ -101,8 +98,8 @@ namespace lab6_var30
 				 {
 					Initialized = true;
 					global::PABCSystem.PABCSystem.IsConsoleApplication = true;
-					global::PABCSystem.PABCSystem.__CONFIG__.Add("locale",((object)"ru"));
-					global::PABCSystem.PABCSystem.__CONFIG__.Add("full_locale",((object)"ru-RU"));
+					global::PABCSystem.PABCSystem.__CONFIG__.Add("locale","ru");
+					global::PABCSystem.PABCSystem.__CONFIG__.Add("full_locale","ru-RU");
 					global::PABCSystem_implementation______.PABCSystem_implementation______.z();
 					global::PABCExtensions_implementation______.PABCExtensions_implementation______.ab();
 				}
@@ -147,7 +144,7 @@ namespace lab6_var30
 		}
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator ()
 		{
-			return ((System.Collections.IEnumerable)NullBasedArray).GetEnumerator();
+			return NullBasedArray.GetEnumerator();
 		}
 		public System.Collections.Generic.IEnumerator<double> GetEnumerator ()
 		{
