@@ -146,7 +146,7 @@ namespace PABCSystem_implementation______
 	// The runtime's module initialisers: this stand-in has nothing to set up.
 	public static class PABCSystem_implementation______
 	{
-		public static void z()
+		public static void InitializeModule()
 		{
 		}
 	}
@@ -156,7 +156,7 @@ namespace PABCExtensions_implementation______
 {
 	public static class PABCExtensions_implementation______
 	{
-		public static void ab()
+		public static void InitializeModule()
 		{
 		}
 	}

@@ -100,8 +100,8 @@ namespace lab6_var30
 					global::PABCSystem.PABCSystem.IsConsoleApplication = true;
 					global::PABCSystem.PABCSystem.__CONFIG__.Add("locale","ru");
 					global::PABCSystem.PABCSystem.__CONFIG__.Add("full_locale","ru-RU");
-					global::PABCSystem_implementation______.PABCSystem_implementation______.z();
-					global::PABCExtensions_implementation______.PABCExtensions_implementation______.ab();
+					global::PABCSystem_implementation______.PABCSystem_implementation______.InitializeModule();
+					global::PABCExtensions_implementation______.PABCExtensions_implementation______.InitializeModule();
 				}
 				;
 			}
